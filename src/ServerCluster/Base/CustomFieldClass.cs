@@ -1,0 +1,7 @@
+namespace PELDEBEX.ServerCluster.Base
+{
+    public class CustomFieldClass
+    {
+        public const string ColumnPrefix = "CF";
+    }
+}
