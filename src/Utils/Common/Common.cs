@@ -52,7 +52,7 @@ namespace PELDEBEX.Utils.Common
         {
             try
             {
-                PhoneNumber number = util.Parse(string.Format("+{0} {1} {2} ext. {3}", countryCode, areaCode, localNumber, extension), "ZZ");
+                PhoneNumber number = util.Parse(string.Format("+{0} {1} {2} x{3}", countryCode, areaCode, localNumber, extension), "ZZ");
                 return util.Format(number, PhoneNumberFormat.INTERNATIONAL);
             }
             catch (NumberParseException)
