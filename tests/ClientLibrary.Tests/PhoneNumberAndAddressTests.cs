@@ -1,3 +1,4 @@
+using PELDEBEX.Client.Global;
 using PELDEBEX.Library.ClientLibrary;
 using Xunit;
 using PhoneNumberProperty = PELDEBEX.ServerCluster.Property.PhoneNumber;
@@ -19,6 +20,17 @@ namespace ClientLibrary.Tests
 
             number = PhoneNumber.ParsePhoneNumber("no number");
             Assert.Equal(new[] { "", "", "", "" }, new[] { number.CountryCode, number.AreaCode, number.LocalNumber, number.Extension });
+
+            Global.CurrentCountryCode = "";
+            try
+            {
+                number = PhoneNumber.ParsePhoneNumber("(212) 555-1234");
+                Assert.Equal(new[] { "", "", "", "" }, new[] { number.CountryCode, number.AreaCode, number.LocalNumber, number.Extension });
+            }
+            finally
+            {
+                Global.CurrentCountryCode = "1";
+            }
         }
 
         [Fact]
@@ -33,6 +45,8 @@ namespace ClientLibrary.Tests
         public void IsExternalCallNeedsSevenDigits()
         {
             Assert.True(PhoneNumber.IsExternalCall("212-555-1234"));
+            Assert.True(PhoneNumber.IsExternalCall("+1 212-555-1234"));
+            Assert.True(PhoneNumber.IsExternalCall("212-555-0134"));
             Assert.False(PhoneNumber.IsExternalCall("1234"));
             Assert.False(PhoneNumber.IsExternalCall(""));
         }

@@ -42,7 +42,7 @@ namespace PELDEBEX.Library.ClientLibrary
 
             int pos = -1;
             string marker = null;
-            foreach (string m in new[] { "+", "00", "0", "#", "O", "U", "M" })
+            foreach (string m in new[] { "#", "O", "U", "M" })
             {
                 marker = m;
                 pos = str.LastIndexOf(marker, StringComparison.OrdinalIgnoreCase);

@@ -37,7 +37,7 @@ namespace PELDEBEX.Utils.Common
         {
             try
             {
-                PhoneNumber number = util.Parse(str, util.GetRegionCodeForCountryCode(int.Parse(countryCode)));
+                PhoneNumber number = util.Parse(str, util.GetRegionCodeForCountryCode(int.TryParse(countryCode, out int code) ? code : 0));
                 string national = util.GetNationalSignificantNumber(number);
                 int areaCodeLength = util.GetLengthOfGeographicalAreaCode(number);
                 return (number.CountryCode.ToString(), national.Substring(0, areaCodeLength), national.Substring(areaCodeLength), number.Extension);
