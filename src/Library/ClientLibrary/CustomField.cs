@@ -41,7 +41,7 @@ namespace PELDEBEX.Library.ClientLibrary
                     {
                         DateTime d = (DateTime)val;
                         if (d.Date != System.Data.SqlTypes.SqlDateTime.MinValue.Value)
-                            return ((DateTime)val).ToShortDateString();
+                            return d.ToShortDateString();
                         else
                             return LanguageService.GetString(LanguageConstant.LC_COMMON_NOTHING);
                     }

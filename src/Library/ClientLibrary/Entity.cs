@@ -553,9 +553,7 @@ namespace PELDEBEX.Library.ClientLibrary
 
       if ( fieldString != null )
       {
-        field = fieldString;
-
-        return field;
+        return fieldString;
       }
 
       if ( type == ResultType.Invoices && GetInvoiceAttributeName( field, out fieldString ) )
