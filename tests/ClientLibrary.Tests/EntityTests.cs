@@ -114,7 +114,7 @@ namespace ClientLibrary.Tests
         }
 
         [Fact]
-        public void FieldsNoSettingNamesFallThroughToTheLanguageTable()
+        public void FieldsWithoutASettingFallThroughToTheLanguageTable()
         {
             Assert.Equal("First name", Entity.GetAttributeName(ResultType.Tasks, "FirstName"));
             Assert.Equal("Company", Entity.GetAttributeName(ResultType.Tickets, "Company"));
